@@ -1,0 +1,246 @@
+namespace ezBates_SE_3._5_Demo
+{
+    using System;
+    using System.Drawing;
+    using System.Drawing.Printing;
+    using System.Resources;
+    using System.Windows.Forms;
+    
+    public partial class FormMain : System.Windows.Forms.Form
+    {
+        
+        internal virtual System.Windows.Forms.RadioButton RadioButtonLeftEdgeOdd {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._RadioButtonLeftEdgeOdd;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._RadioButtonLeftEdgeOdd = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.RadioButton RadioButtonRightEdgeEven {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._RadioButtonRightEdgeEven;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._RadioButtonRightEdgeEven = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.RadioButton RadioButtonLeftEdgeEven {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._RadioButtonLeftEdgeEven;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._RadioButtonLeftEdgeEven = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.ComboBox ComboBoxNumberFieldDigits {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._ComboBoxNumberFieldDigits;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._ComboBoxNumberFieldDigits = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.Label LabelDigitNumberField {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._LabelDigitNumberField;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._LabelDigitNumberField = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.Panel Panel1 {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._Panel1;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._Panel1 = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.RadioButton RadioButtonLabels3 {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._RadioButtonLabels3;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                this._RadioButtonLabels3 = value;
+            }
+        }
+        
+        internal virtual System.Windows.Forms.RadioButton RadioButtonLabels1 {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._RadioButtonLabels1;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                // The old control's handler is detached before the field is replaced, so a
+                // swapped-out control stops raising CheckedChanged into this form. Without this,
+                // reassigning the same control would attach the handler twice.
+                if ((this._RadioButtonLabels1 != null))
+                {
+                    this._RadioButtonLabels1.CheckedChanged -= new System.EventHandler(this.RadioButtonLabels1_CheckedChanged);
+                }
+                this._RadioButtonLabels1 = value;
+                if ((this._RadioButtonLabels1 != null))
+                {
+                    this._RadioButtonLabels1.CheckedChanged += new System.EventHandler(this.RadioButtonLabels1_CheckedChanged);
+                }
+            }
+        }
+        
+        internal virtual System.Drawing.Printing.PrintDocument PrintDocument10 {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._PrintDocument10;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                // The PrintPage handler moves with the document: it is detached from the old
+                // instance and attached to the new one. Assigning null leaves no document wired to
+                // PrintDocument10_PrintPage.
+                if ((this._PrintDocument10 != null))
+                {
+                    this._PrintDocument10.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument10_PrintPage);
+                }
+                this._PrintDocument10 = value;
+                if ((this._PrintDocument10 != null))
+                {
+                    this._PrintDocument10.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument10_PrintPage);
+                }
+            }
+        }
+        
+        internal virtual System.Drawing.Printing.PrintDocument PrintDocument11 {
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            get {
+                return this._PrintDocument11;
+            }
+            [global::System.Diagnostics.DebuggerNonUserCode()]
+            [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            set {
+                // This follows the same detach-then-attach order as PrintDocument10, so each
+                // assignment keeps exactly one PrintPage subscription.
+                if ((this._PrintDocument11 != null))
+                {
+                    this._PrintDocument11.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument11_PrintPage);
+                }
+                this._PrintDocument11 = value;
+                if ((this._PrintDocument11 != null))
+                {
+                    this._PrintDocument11.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument11_PrintPage);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Activated fires every time the form regains focus, so these captions are set again on
+        /// each activation, not just once.
+        /// </summary>
+        private void FormMain_Activated(object sender, System.EventArgs e)
+        {
+            this.LabelCopyright.Text = "Copyright " + global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::Microsoft.VisualBasic.Strings.Chr(169)) + " 2007 Jane Q. Sample ";
+            // The "\r" splits each group box caption onto two lines.
+            this.GroupBoxHPOdd.Text = "Horizontal Position On\r" + "Odd-Numbered Pages";
+            this.GroupBoxHPEven.Text = "Horizontal Position On\r" + "Even-Numbered Pages";
+        }
+        
+        private void ExitToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            // Application.Exit closes every open form and ends the message loop. ButtonExit_Click
+            // does the same thing.
+            System.Windows.Forms.Application.Exit();
+        }
+        
+        private void ButtonExit_Click(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.Application.Exit();
+        }
+        
+        private void ButtonSelectFont_Click(object sender, System.EventArgs e)
+        {
+            if ((this.FontDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK))
+            {
+                // The paper length is recomputed here because a new font changes the limit for
+                // whichever paper size is selected. These two values must match the ones in
+                // RadioButtonPaperSize2_CheckedChanged.
+                if (this.RadioButtonPaperSize2.Checked)
+                {
+                    this.PaperLength = 1399F;
+                }
+                else
+                {
+                    this.PaperLength = 1099F;
+                }
+                // Drawfont is only updated when the dialog returns OK, so cancelling keeps the
+                // previous font and the previous limit.
+                this.Drawfont = this.FontDialog1.Font;
+                // PaperLength is in hundredths of an inch, so dividing by 100 gives inches. The
+                // result is the deepest top offset at which one line of the chosen font still
+                // fits. A further 20 units and the font's line height, from Font.GetHeight()
+                // measured at the screen's resolution, are subtracted first. Example: 1099 minus
+                // 20 minus a 19-unit line height gives 1060, which becomes 10.6 inches.
+                this.TempNumber = ((float)(((this.PaperLength - 20d) 
+                            - this.FontDialog1.Font.GetHeight()) / 100d));
+                // Str always writes a period as the decimal separator, whatever the culture, and
+                // puts a leading space before a non-negative number. Trim strips that space so the
+                // masked box and the label get only the digits.
+                this.TempString = global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber);
+                this.TempString2 = global::Microsoft.VisualBasic.Strings.Trim(this.TempString);
+                this.MaskedTextBoxInchesFromTop.Text = this.TempString2;
+                // Only the maximum is derived. The minimum of 0.2 is fixed text, and the maximum
+                // is read back from the masked box, so it shows whatever that box accepted.
+                this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
+            }
+        }
+        
+        private void RadioButtonPaperSize2_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.RadioButtonPaperSize2.Checked)
+            {
+                this.PaperLength = 1399F;
+            }
+            else
+            {
+                this.PaperLength = 1099F;
+            }
+            // This uses FontDialog1.Font, so the limit follows the last font picked in the dialog
+            // even when the paper size changes on its own. Keep this computation identical to the
+            // one in ButtonSelectFont_Click.
+            this.TempNumber = ((float)(((this.PaperLength - 20d) 
+                        - this.FontDialog1.Font.GetHeight()) / 100d));
+            this.TempString = global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber);
+            this.TempString2 = global::Microsoft.VisualBasic.Strings.Trim(this.TempString);
+            this.MaskedTextBoxInchesFromTop.Text = this.TempString2;
+            this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
+        }
+    }
+}
