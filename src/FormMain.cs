@@ -8,6 +8,18 @@ namespace ezBates_SE_3._5_Demo
     
     public partial class FormMain : System.Windows.Forms.Form
     {
+        private float PaperLength;
+        private float TempNumber;
+        private string TempString;
+        private string TempString2;
+        internal System.Drawing.Font Drawfont;
+        
+        public FormMain()
+        {
+            this.InitializeComponent();
+            this.Drawfont = this.FontDialog1.Font;
+            this.RadioButtonPaperSize2_CheckedChanged(this, System.EventArgs.Empty);
+        }
         
         internal virtual System.Windows.Forms.RadioButton RadioButtonLeftEdgeOdd {
             [global::System.Diagnostics.DebuggerNonUserCode()]
@@ -241,6 +253,18 @@ namespace ezBates_SE_3._5_Demo
             this.TempString2 = global::Microsoft.VisualBasic.Strings.Trim(this.TempString);
             this.MaskedTextBoxInchesFromTop.Text = this.TempString2;
             this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
+        }
+        
+        private void RadioButtonLabels1_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+        
+        private void PrintDocument10_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+        }
+        
+        private void PrintDocument11_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
         }
     }
 }
