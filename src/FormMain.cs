@@ -13,6 +13,8 @@ namespace ezBates_SE_3._5_Demo
         private string TempString;
         private string TempString2;
         internal System.Drawing.Font Drawfont;
+        // The number of pages of the current run already printed.
+        private int PagesPrinted;
         
         public FormMain()
         {
@@ -257,14 +259,55 @@ namespace ezBates_SE_3._5_Demo
         
         private void RadioButtonLabels1_CheckedChanged(object sender, System.EventArgs e)
         {
+            this.LabelDigitNumberField.Enabled = this.RadioButtonLabels1.Checked;
+            this.ComboBoxNumberFieldDigits.Enabled = this.RadioButtonLabels1.Checked;
+        }
+        
+        private void ButtonPrint_Click(object sender, System.EventArgs e)
+        {
+            System.Drawing.Printing.PrintDocument document = this.RadioButtonLabels1.Checked ? this.PrintDocument10 : this.PrintDocument11;
+            if (this.RadioButtonPaperSize2.Checked)
+            {
+                document.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Legal", 850, 1400);
+            }
+            else
+            {
+                document.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Letter", 850, 1100);
+            }
+            this.PagesPrinted = 0;
+            document.Print();
         }
         
         private void PrintDocument10_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            // Leading zeros pad the number to the digits chosen in the list: 41 in 6 digits is 000041.
+            int digits = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.ComboBoxNumberFieldDigits.Text);
+            this.PrintNumber(e, global::Microsoft.VisualBasic.Strings.StrDup(digits, '0'));
         }
         
         private void PrintDocument11_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
+            this.PrintNumber(e, "0");
+        }
+        
+        /// <summary>
+        /// Draws the number of the run's next page in the given format, at the chosen distance
+        /// from the top (in hundredths of an inch) and at the edge chosen for odd or even pages.
+        /// </summary>
+        private void PrintNumber(System.Drawing.Printing.PrintPageEventArgs e, string format)
+        {
+            int number = System.Decimal.ToInt32(this.NumericUpDownFirstNumber.Value) + this.PagesPrinted;
+            string text = global::Microsoft.VisualBasic.Strings.Format(number, format);
+            bool leftEdge = ((this.PagesPrinted % 2) == 0) ? this.RadioButtonLeftEdgeOdd.Checked : this.RadioButtonLeftEdgeEven.Checked;
+            float x = e.MarginBounds.Left;
+            if (!leftEdge)
+            {
+                x = e.MarginBounds.Right - e.Graphics.MeasureString(text, this.Drawfont).Width;
+            }
+            float y = (float)(global::Microsoft.VisualBasic.Conversion.Val(this.MaskedTextBoxInchesFromTop.Text) * 100d);
+            e.Graphics.DrawString(text, this.Drawfont, System.Drawing.Brushes.Black, x, y);
+            this.PagesPrinted = this.PagesPrinted + 1;
+            e.HasMorePages = (this.PagesPrinted < this.NumericUpDownPages.Value);
         }
     }
 }

@@ -4,6 +4,7 @@ namespace ezBates_SE_3._5_Demo
 {
     using System;
     using System.Drawing;
+    using System.Drawing.Printing;
     using System.Linq;
     using System.Windows.Forms;
     using Microsoft.VisualBasic;
@@ -74,6 +75,23 @@ namespace ezBates_SE_3._5_Demo
             return Conversion.Val(form.MaskedTextBoxInchesFromTop.Text);
         }
 
+        /// <summary>Prints a run on the preview controller and returns each page's ink bounds.</summary>
+        private static Rectangle[] PrintPreview(FormMain form, PrintDocument document)
+        {
+            PreviewPrintController controller = new PreviewPrintController();
+            document.PrintController = controller;
+            form.ButtonPrint.PerformClick();
+            return controller.GetPreviewPageInfo().Select(page =>
+            {
+                Bitmap image = new Bitmap(page.Image);
+                Point[] ink = (from y in Enumerable.Range(0, image.Height)
+                               from x in Enumerable.Range(0, image.Width)
+                               where image.GetPixel(x, y).GetBrightness() < 0.5f
+                               select new Point(x, y)).ToArray();
+                return Rectangle.FromLTRB(ink.Min(p => p.X), ink.Min(p => p.Y), ink.Max(p => p.X) + 1, ink.Max(p => p.Y) + 1);
+            }).ToArray();
+        }
+
         [Fact]
         public void WindowShowsWithActivatedCaptions()
         {
@@ -135,6 +153,59 @@ namespace ezBates_SE_3._5_Demo
         public void FileExitEndsTheProgram()
         {
             Run(form => form.ExitToolStripMenuItem.PerformClick());
+        }
+
+        [Fact]
+        public void NoLeadingZerosDisablesTheDigitsLabelAndList()
+        {
+            Run(form =>
+            {
+                form.RadioButtonLabels3.PerformClick();
+                Assert.False(form.LabelDigitNumberField.Enabled);
+                Assert.False(form.ComboBoxNumberFieldDigits.Enabled);
+                form.RadioButtonLabels1.PerformClick();
+                Assert.True(form.LabelDigitNumberField.Enabled);
+                Assert.True(form.ComboBoxNumberFieldDigits.Enabled);
+                Application.Exit();
+            });
+        }
+
+        [Fact]
+        public void PrintMakesOnePagePerNumberAtTheChosenOffsetAndEdges()
+        {
+            Run(form =>
+            {
+                form.NumericUpDownPages.Value = 3;
+                form.MaskedTextBoxInchesFromTop.Text = "2";
+                Rectangle[] pages = PrintPreview(form, form.PrintDocument10);
+                Assert.Equal(3, pages.Length);
+                Assert.All(pages, ink => Assert.InRange(ink.Top, 200, 200 + form.Drawfont.SizeInPoints * 100 / 72));
+                Assert.InRange(pages[0].Right, 720, 750);
+                Assert.InRange(pages[1].Left, 100, 110);
+                Assert.InRange(pages[2].Right, 720, 750);
+
+                form.RadioButtonLeftEdgeOdd.Checked = true;
+                form.RadioButtonRightEdgeEven.Checked = true;
+                form.NumericUpDownPages.Value = 2;
+                pages = PrintPreview(form, form.PrintDocument10);
+                Assert.InRange(pages[0].Left, 100, 110);
+                Assert.InRange(pages[1].Right, 720, 750);
+                Application.Exit();
+            });
+        }
+
+        [Fact]
+        public void NoLeadingZerosPrintsANarrowerNumber()
+        {
+            Run(form =>
+            {
+                form.NumericUpDownFirstNumber.Value = 41;
+                int padded = PrintPreview(form, form.PrintDocument10)[0].Width;
+                form.RadioButtonLabels3.PerformClick();
+                int plain = PrintPreview(form, form.PrintDocument11)[0].Width;
+                Assert.True(plain < padded / 2, plain + " vs " + padded);
+                Application.Exit();
+            });
         }
     }
 }
