@@ -95,22 +95,22 @@ namespace ezBates_SE_3._5_Demo
             }
         }
         
-        internal virtual System.Windows.Forms.RadioButton RadioButtonLabels3 {
+        internal virtual System.Windows.Forms.RadioButton RadioButtonNoLeadingZeros {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             get {
-                return this._RadioButtonLabels3;
+                return this._RadioButtonNoLeadingZeros;
             }
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                this._RadioButtonLabels3 = value;
+                this._RadioButtonNoLeadingZeros = value;
             }
         }
         
-        internal virtual System.Windows.Forms.RadioButton RadioButtonLabels1 {
+        internal virtual System.Windows.Forms.RadioButton RadioButtonLeadingZeros {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             get {
-                return this._RadioButtonLabels1;
+                return this._RadioButtonLeadingZeros;
             }
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -118,59 +118,59 @@ namespace ezBates_SE_3._5_Demo
                 // The old control's handler is detached before the field is replaced, so a
                 // swapped-out control stops raising CheckedChanged into this form. Without this,
                 // reassigning the same control would attach the handler twice.
-                if ((this._RadioButtonLabels1 != null))
+                if ((this._RadioButtonLeadingZeros != null))
                 {
-                    this._RadioButtonLabels1.CheckedChanged -= new System.EventHandler(this.RadioButtonLabels1_CheckedChanged);
+                    this._RadioButtonLeadingZeros.CheckedChanged -= new System.EventHandler(this.RadioButtonLeadingZeros_CheckedChanged);
                 }
-                this._RadioButtonLabels1 = value;
-                if ((this._RadioButtonLabels1 != null))
+                this._RadioButtonLeadingZeros = value;
+                if ((this._RadioButtonLeadingZeros != null))
                 {
-                    this._RadioButtonLabels1.CheckedChanged += new System.EventHandler(this.RadioButtonLabels1_CheckedChanged);
+                    this._RadioButtonLeadingZeros.CheckedChanged += new System.EventHandler(this.RadioButtonLeadingZeros_CheckedChanged);
                 }
             }
         }
         
-        internal virtual System.Drawing.Printing.PrintDocument PrintDocument10 {
+        internal virtual System.Drawing.Printing.PrintDocument PrintDocumentLeadingZeros {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             get {
-                return this._PrintDocument10;
+                return this._PrintDocumentLeadingZeros;
             }
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
                 // The PrintPage handler moves with the document: it is detached from the old
                 // instance and attached to the new one. Assigning null leaves no document wired to
-                // PrintDocument10_PrintPage.
-                if ((this._PrintDocument10 != null))
+                // PrintDocumentLeadingZeros_PrintPage.
+                if ((this._PrintDocumentLeadingZeros != null))
                 {
-                    this._PrintDocument10.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument10_PrintPage);
+                    this._PrintDocumentLeadingZeros.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocumentLeadingZeros_PrintPage);
                 }
-                this._PrintDocument10 = value;
-                if ((this._PrintDocument10 != null))
+                this._PrintDocumentLeadingZeros = value;
+                if ((this._PrintDocumentLeadingZeros != null))
                 {
-                    this._PrintDocument10.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument10_PrintPage);
+                    this._PrintDocumentLeadingZeros.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocumentLeadingZeros_PrintPage);
                 }
             }
         }
         
-        internal virtual System.Drawing.Printing.PrintDocument PrintDocument11 {
+        internal virtual System.Drawing.Printing.PrintDocument PrintDocumentNoLeadingZeros {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             get {
-                return this._PrintDocument11;
+                return this._PrintDocumentNoLeadingZeros;
             }
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                // This follows the same detach-then-attach order as PrintDocument10, so each
+                // This follows the same detach-then-attach order as PrintDocumentLeadingZeros, so each
                 // assignment keeps exactly one PrintPage subscription.
-                if ((this._PrintDocument11 != null))
+                if ((this._PrintDocumentNoLeadingZeros != null))
                 {
-                    this._PrintDocument11.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument11_PrintPage);
+                    this._PrintDocumentNoLeadingZeros.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocumentNoLeadingZeros_PrintPage);
                 }
-                this._PrintDocument11 = value;
-                if ((this._PrintDocument11 != null))
+                this._PrintDocumentNoLeadingZeros = value;
+                if ((this._PrintDocumentNoLeadingZeros != null))
                 {
-                    this._PrintDocument11.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocument11_PrintPage);
+                    this._PrintDocumentNoLeadingZeros.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintDocumentNoLeadingZeros_PrintPage);
                 }
             }
         }
@@ -257,15 +257,15 @@ namespace ezBates_SE_3._5_Demo
             this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
         }
         
-        private void RadioButtonLabels1_CheckedChanged(object sender, System.EventArgs e)
+        private void RadioButtonLeadingZeros_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.LabelDigitNumberField.Enabled = this.RadioButtonLabels1.Checked;
-            this.ComboBoxNumberFieldDigits.Enabled = this.RadioButtonLabels1.Checked;
+            this.LabelDigitNumberField.Enabled = this.RadioButtonLeadingZeros.Checked;
+            this.ComboBoxNumberFieldDigits.Enabled = this.RadioButtonLeadingZeros.Checked;
         }
         
         private void ButtonPrint_Click(object sender, System.EventArgs e)
         {
-            System.Drawing.Printing.PrintDocument document = this.RadioButtonLabels1.Checked ? this.PrintDocument10 : this.PrintDocument11;
+            System.Drawing.Printing.PrintDocument document = this.RadioButtonLeadingZeros.Checked ? this.PrintDocumentLeadingZeros : this.PrintDocumentNoLeadingZeros;
             if (this.RadioButtonPaperSize2.Checked)
             {
                 document.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Legal", 850, 1400);
@@ -278,14 +278,14 @@ namespace ezBates_SE_3._5_Demo
             document.Print();
         }
         
-        private void PrintDocument10_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        private void PrintDocumentLeadingZeros_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Leading zeros pad the number to the digits chosen in the list: 41 in 6 digits is 000041.
             int digits = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.ComboBoxNumberFieldDigits.Text);
             this.PrintNumber(e, global::Microsoft.VisualBasic.Strings.StrDup(digits, '0'));
         }
         
-        private void PrintDocument11_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        private void PrintDocumentNoLeadingZeros_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             this.PrintNumber(e, "0");
         }

@@ -160,10 +160,10 @@ namespace ezBates_SE_3._5_Demo
         {
             Run(form =>
             {
-                form.RadioButtonLabels3.PerformClick();
+                form.RadioButtonNoLeadingZeros.PerformClick();
                 Assert.False(form.LabelDigitNumberField.Enabled);
                 Assert.False(form.ComboBoxNumberFieldDigits.Enabled);
-                form.RadioButtonLabels1.PerformClick();
+                form.RadioButtonLeadingZeros.PerformClick();
                 Assert.True(form.LabelDigitNumberField.Enabled);
                 Assert.True(form.ComboBoxNumberFieldDigits.Enabled);
                 Application.Exit();
@@ -177,7 +177,7 @@ namespace ezBates_SE_3._5_Demo
             {
                 form.NumericUpDownPages.Value = 3;
                 form.MaskedTextBoxInchesFromTop.Text = "2";
-                Rectangle[] pages = PrintPreview(form, form.PrintDocument10);
+                Rectangle[] pages = PrintPreview(form, form.PrintDocumentLeadingZeros);
                 Assert.Equal(3, pages.Length);
                 Assert.All(pages, ink => Assert.InRange(ink.Top, 200, 200 + form.Drawfont.SizeInPoints * 100 / 72));
                 Assert.InRange(pages[0].Right, 720, 750);
@@ -187,7 +187,7 @@ namespace ezBates_SE_3._5_Demo
                 form.RadioButtonLeftEdgeOdd.Checked = true;
                 form.RadioButtonRightEdgeEven.Checked = true;
                 form.NumericUpDownPages.Value = 2;
-                pages = PrintPreview(form, form.PrintDocument10);
+                pages = PrintPreview(form, form.PrintDocumentLeadingZeros);
                 Assert.InRange(pages[0].Left, 100, 110);
                 Assert.InRange(pages[1].Right, 720, 750);
                 Application.Exit();
@@ -200,9 +200,9 @@ namespace ezBates_SE_3._5_Demo
             Run(form =>
             {
                 form.NumericUpDownFirstNumber.Value = 41;
-                int padded = PrintPreview(form, form.PrintDocument10)[0].Width;
-                form.RadioButtonLabels3.PerformClick();
-                int plain = PrintPreview(form, form.PrintDocument11)[0].Width;
+                int padded = PrintPreview(form, form.PrintDocumentLeadingZeros)[0].Width;
+                form.RadioButtonNoLeadingZeros.PerformClick();
+                int plain = PrintPreview(form, form.PrintDocumentNoLeadingZeros)[0].Width;
                 Assert.True(plain < padded / 2, plain + " vs " + padded);
                 Application.Exit();
             });
