@@ -10,8 +10,6 @@ namespace ezBates_SE_3._5_Demo
     {
         private float PaperLength;
         private float TempNumber;
-        private string TempString;
-        private string TempString2;
         internal System.Drawing.Font Drawfont;
         // The number of pages of the current run already printed.
         private int PagesPrinted;
@@ -181,7 +179,7 @@ namespace ezBates_SE_3._5_Demo
         /// </summary>
         private void FormMain_Activated(object sender, System.EventArgs e)
         {
-            this.LabelCopyright.Text = "Copyright " + global::Microsoft.VisualBasic.CompilerServices.Conversions.ToString(global::Microsoft.VisualBasic.Strings.Chr(169)) + " 2007 Jane Q. Sample ";
+            this.LabelCopyright.Text = "Copyright " + global::Microsoft.VisualBasic.Strings.Chr(169) + " 2007 Jane Q. Sample ";
             // The "\r" splits each group box caption onto two lines.
             this.GroupBoxHPOdd.Text = "Horizontal Position On\r" + "Odd-Numbered Pages";
             this.GroupBoxHPEven.Text = "Horizontal Position On\r" + "Even-Numbered Pages";
@@ -227,9 +225,7 @@ namespace ezBates_SE_3._5_Demo
                 // Str always writes a period as the decimal separator, whatever the culture, and
                 // puts a leading space before a non-negative number. Trim strips that space so the
                 // masked box and the label get only the digits.
-                this.TempString = global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber);
-                this.TempString2 = global::Microsoft.VisualBasic.Strings.Trim(this.TempString);
-                this.MaskedTextBoxInchesFromTop.Text = this.TempString2;
+                this.MaskedTextBoxInchesFromTop.Text = global::Microsoft.VisualBasic.Strings.Trim(global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber));
                 // Only the maximum is derived. The minimum of 0.2 is fixed text, and the maximum
                 // is read back from the masked box, so it shows whatever that box accepted.
                 this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
@@ -251,9 +247,7 @@ namespace ezBates_SE_3._5_Demo
             // one in ButtonSelectFont_Click.
             this.TempNumber = ((float)(((this.PaperLength - 20d) 
                         - this.FontDialog1.Font.GetHeight()) / 100d));
-            this.TempString = global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber);
-            this.TempString2 = global::Microsoft.VisualBasic.Strings.Trim(this.TempString);
-            this.MaskedTextBoxInchesFromTop.Text = this.TempString2;
+            this.MaskedTextBoxInchesFromTop.Text = global::Microsoft.VisualBasic.Strings.Trim(global::Microsoft.VisualBasic.Conversion.Str(this.TempNumber));
             this.LabelInchesFromTop.Text = "Inches From Top (Min=0.2 Max=" + this.MaskedTextBoxInchesFromTop.Text + ")";
         }
         
